@@ -1,0 +1,211 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using System.Xml;
+
+namespace SyvaVan
+{
+    public partial class FormMain : Form
+    {
+        //Functions
+        #region Form Events
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void buttonCreateGuid_Click(System.Object sender, EventArgs e)
+        {
+            // NewGuid gives a random value formatted as 32 hex digits with hyphens, for example 36
+            // characters long.
+            this.tbItemGUID.Text = ("" + Guid.NewGuid().ToString());
+        }
+        #endregion
+
+        #region Feed Reader
+        /// <summary>
+        /// Reads the feed file using XmlTextReader
+        /// </summary>
+        /// <returns>Returns whether the feed was read completely.</returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool FeedReader()
+        {
+            XmlTextReader reader;
+            //Used to track whether values belong to the feed or to the current item
+            bool isFeed = false;
+            //Used to return whether the operation was a success
+            bool success = false;
+            XmlNodeType nodeType;
+
+            // A missing or empty path returns false without any message to the user.
+            if (string.IsNullOrEmpty(this.m_xml) || !File.Exists(this.m_xml))
+            {
+                return success;
+            }
+
+            reader = new XmlTextReader(this.m_xml);
+            if (reader == null)
+            {
+                MessageBox.Show(Error.error_locked, "");
+                return success;
+            }
+            // With no resolver, external DTDs and entities referenced by the file are not fetched.
+            reader.XmlResolver = null;
+
+            isFeed = false;
+            while (reader.Read())
+            {
+                nodeType = reader.NodeType;
+                if (nodeType == XmlNodeType.Element)
+                {
+                    // The rss element puts shared elements such as title and link into feed
+                    // context. An item element switches them to the current item.
+                    if (reader.Name == Common.rss)
+                    {
+                        isFeed = true;
+                    }
+                    else if (reader.Name == Common.item)
+                    {
+                        isFeed = false;
+                    }
+                    else if (reader.Name == Common.generator)
+                    {
+                        // Read moves onto the element's child node, whose Value is the text
+                        // content. This relies on the text directly following the start tag.
+                        reader.Read();
+                        this.m_feed.generator = reader.Value;
+                    }
+                    else if (reader.Name == Common.pubDate)
+                    {
+                        reader.Read();
+                        if (isFeed)
+                            this.m_feed.pubDate = reader.Value;
+                        else
+                            this.m_item.pubDate = reader.Value;
+                    }
+                    else if (reader.Name == Common.title)
+                    {
+                        reader.Read();
+                        if (isFeed)
+                            this.m_feed.title = reader.Value;
+                        else
+                            this.m_item.title = reader.Value;
+                    }
+                    else if (reader.Name == Common.description)
+                    {
+                        reader.Read();
+                        if (isFeed)
+                            this.m_feed.description = reader.Value;
+                        else
+                            this.m_item.description = reader.Value;
+                    }
+                    else if (reader.Name == Common.link)
+                    {
+                        reader.Read();
+                        if (isFeed)
+                            this.m_feed.link = reader.Value;
+                        else
+                            this.m_item.link = reader.Value;
+                    }
+                    else if (reader.Name == Common.copyright)
+                    {
+                        reader.Read();
+                        this.m_feed.copyright = reader.Value;
+                    }
+                    else if (reader.Name == Common.ttl)
+                    {
+                        reader.Read();
+                        this.m_feed.ttl = reader.Value;
+                    }
+                    else if (reader.Name == Common.language)
+                    {
+                        reader.Read();
+                        this.m_feed.language = reader.Value;
+                    }
+                    else if (reader.Name == Common.image)
+                    {
+                        // The image block reads its own children up to the closing image tag, so
+                        // the title, description and link inside it fill the image fields rather
+                        // than the feed or item fields. Because isFeed stays false afterwards,
+                        // later shared elements go to the current item until another rss element
+                        // appears.
+                        isFeed = false;
+                        while (reader.Read() && !(reader.NodeType == XmlNodeType.EndElement && reader.Name == Common.image))
+                        {
+                            nodeType = reader.NodeType;
+                            if (nodeType != XmlNodeType.Element)
+                                continue;
+
+                            if (reader.Name == Common.title)
+                            {
+                                reader.Read();
+                                this.m_feed.imageTitle = reader.Value;
+                            }
+                            else if (reader.Name == Common.description)
+                            {
+                                reader.Read();
+                                this.m_feed.imageDescription = reader.Value;
+                            }
+                            else if (reader.Name == Common.link)
+                            {
+                                reader.Read();
+                                this.m_feed.imageLink = reader.Value;
+                            }
+                            else if (reader.Name == Common.url)
+                            {
+                                reader.Read();
+                                this.m_feed.imageUrl = reader.Value;
+                            }
+                        }
+                    }
+                    else if (reader.Name == Common.author)
+                    {
+                        reader.Read();
+                        this.m_item.author = reader.Value;
+                    }
+                    else if (reader.Name == Common.enclosure)
+                    {
+                        // GetAttribute returns null for any attribute the enclosure element lacks,
+                        // so those fields can end up null.
+                        this.m_item.enclosureUrl = reader.GetAttribute(Common.url);
+                        this.m_item.enclosureLength = reader.GetAttribute(Common.length);
+                        this.m_item.enclosureType = reader.GetAttribute(Common.type);
+                    }
+                    else if (reader.Name == Common.guid)
+                    {
+                        reader.Read();
+                        // The guid element's text is stored in the guidIsPermaLink field.
+                        this.m_item.guidIsPermaLink = reader.Value;
+                    }
+                    else if (reader.Name == Common.category)
+                    {
+                        reader.Read();
+                        this.m_item.category = reader.Value;
+                    }
+                }
+                else if (nodeType == XmlNodeType.EndElement)
+                {
+                    // Closing rss ends feed context, so nothing after it is assigned to the feed.
+                    if (reader.Name == Common.rss)
+                    {
+                        isFeed = false;
+                    }
+                    else if (reader.Name == Common.item)
+                    {
+                        // Items are only added when their closing tag is reached, so an item
+                        // element that never closes is not added to the list.
+                        this.m_items.Add(this.m_item);
+                        // The finished item is appended before being replaced, and the next item's
+                        // order is one past the last appended one; if the last item had order 4,
+                        // the new one gets 5.
+                        this.m_item = new FeedItem(this.m_items[this.m_items.Count - 1].order + 1);
+                    }
+                }
+            }
+
+            // Success is only reported after the reader reaches the end of the document.
+            success = true;
+            reader.Close();
+            return success;
+        }
+        #endregion
+    }
+}

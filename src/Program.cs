@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+
+namespace SyvaVan
+{
+    static class Program
+    {
+        [STAThread]
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void Main()
+        {
+            string logFile_ = Logger.CreateFileName();
+
+            Logger.Init(logFile_);
+
+            // Logged before the try block, so a failure here is not caught.
+            Logger.Message(Messages.ErrorText.GetString(10052));
+
+            try
+            {
+                // Visual styles and the text-rendering default must be set before any window is
+                // created; SetCompatibleTextRenderingDefault throws once a control exists.
+                Application.EnableVisualStyles();
+                Application.SetCompatibleTextRenderingDefault(false);
+
+                Application.Run(new FormMain());
+            }
+            catch(Exception e)
+            {
+                // Errors are only logged, then Main returns and the process exits.
+                Logger.Message("Global Exception Handler: " + e.Message);
+                Logger.Message("Stack Trace: " + e.StackTrace);
+            }
+        } // Main()
+    }
+}
