@@ -26,6 +26,24 @@ namespace SyvaVan
         }
 
         /// <summary>
+        /// Starts the item with order 0 and every string empty.
+        /// </summary>
+        private void Init()
+        {
+            order = 0;
+            title = "";
+            description = "";
+            pubDate = "";
+            link = "";
+            author = "";
+            enclosureUrl = "";
+            enclosureLength = "";
+            enclosureType = "";
+            guidIsPermaLink = "";
+            category = "";
+        }
+
+        /// <summary>
         /// Copies every field onto a fresh item; all are strings or int, so editing the copy leaves
         /// the original unchanged. A field added to the class must be copied here too.
         /// </summary>

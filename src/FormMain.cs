@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
@@ -9,6 +10,17 @@ namespace SyvaVan
 {
     public partial class FormMain : Form
     {
+        private string m_xml;
+        private Feed m_feed = new Feed();
+        private FeedItem m_item = new FeedItem();
+        private List<FeedItem> m_items = new List<FeedItem>();
+
+        public FormMain()
+        {
+            InitializeComponent();
+            this.Text = Common.appName + " " + Common.appVersion;
+        }
+
         //Functions
         #region Form Events
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -17,6 +29,14 @@ namespace SyvaVan
             // NewGuid gives a random value formatted as 32 hex digits with hyphens, for example 36
             // characters long.
             this.tbItemGUID.Text = ("" + Guid.NewGuid().ToString());
+        }
+
+        private void buttonOpen_Click(object sender, EventArgs e)
+        {
+            if (this.openFileDialog.ShowDialog() == DialogResult.OK && !this.OpenFeed(this.openFileDialog.FileName))
+            {
+                MessageBox.Show(Error.error_open, "");
+            }
         }
         #endregion
 
@@ -124,10 +144,8 @@ namespace SyvaVan
                     {
                         // The image block reads its own children up to the closing image tag, so
                         // the title, description and link inside it fill the image fields rather
-                        // than the feed or item fields. Because isFeed stays false afterwards,
-                        // later shared elements go to the current item until another rss element
-                        // appears.
-                        isFeed = false;
+                        // than the feed or item fields. isFeed is left as it was, so channel
+                        // elements after the image still go to the feed.
                         while (reader.Read() && !(reader.NodeType == XmlNodeType.EndElement && reader.Name == Common.image))
                         {
                             nodeType = reader.NodeType;
@@ -205,6 +223,61 @@ namespace SyvaVan
             success = true;
             reader.Close();
             return success;
+        }
+
+        /// <summary>
+        /// Reads the feed file at path afresh and lists what was read.
+        /// </summary>
+        /// <returns>Returns false when the file is missing or is not well-formed XML.</returns>
+        public bool OpenFeed(string path)
+        {
+            this.m_xml = path;
+            this.m_feed = new Feed();
+            this.m_item = new FeedItem();
+            this.m_items = new List<FeedItem>();
+            try
+            {
+                if (!this.FeedReader())
+                    return false;
+            }
+            catch (XmlException)
+            {
+                return false;
+            }
+
+            this.listViewFeed.Items.Clear();
+            AddRow(Common.title, this.m_feed.title);
+            AddRow(Common.link, this.m_feed.link);
+            AddRow(Common.description, this.m_feed.description);
+            AddRow(Common.language, this.m_feed.language);
+            AddRow(Common.copyright, this.m_feed.copyright);
+            AddRow(Common.ttl, this.m_feed.ttl);
+            AddRow(Common.pubDate, this.m_feed.pubDate);
+            AddRow(Common.generator, this.m_feed.generator);
+            AddRow(Common.image + " " + Common.title, this.m_feed.imageTitle);
+            AddRow(Common.image + " " + Common.description, this.m_feed.imageDescription);
+            AddRow(Common.image + " " + Common.link, this.m_feed.imageLink);
+            AddRow(Common.image + " " + Common.url, this.m_feed.imageUrl);
+            foreach (FeedItem fi in this.m_items)
+            {
+                string item = Common.item + " " + fi.order + " ";
+                AddRow(item + Common.title, fi.title);
+                AddRow(item + Common.link, fi.link);
+                AddRow(item + Common.description, fi.description);
+                AddRow(item + Common.author, fi.author);
+                AddRow(item + Common.pubDate, fi.pubDate);
+                AddRow(item + Common.category, fi.category);
+                AddRow(item + Common.guid, fi.guidIsPermaLink);
+                AddRow(item + Common.enclosure + " " + Common.url, fi.enclosureUrl);
+                AddRow(item + Common.enclosure + " " + Common.length, fi.enclosureLength);
+                AddRow(item + Common.enclosure + " " + Common.type, fi.enclosureType);
+            }
+            return true;
+        }
+
+        private void AddRow(string element, string value)
+        {
+            this.listViewFeed.Items.Add(new ListViewItem(new string[] { element, value }));
         }
         #endregion
     }
