@@ -71,157 +71,182 @@ namespace SyvaVan
             reader.XmlResolver = null;
 
             isFeed = false;
-            while (reader.Read())
+            try
             {
-                nodeType = reader.NodeType;
-                if (nodeType == XmlNodeType.Element)
+                while (reader.Read())
                 {
-                    // The rss element puts shared elements such as title and link into feed
-                    // context. An item element switches them to the current item.
-                    if (reader.Name == Common.rss)
+                    nodeType = reader.NodeType;
+                    if (nodeType == XmlNodeType.Element)
                     {
-                        isFeed = true;
-                    }
-                    else if (reader.Name == Common.item)
-                    {
-                        isFeed = false;
-                    }
-                    else if (reader.Name == Common.generator)
-                    {
-                        // Read moves onto the element's child node, whose Value is the text
-                        // content. This relies on the text directly following the start tag.
-                        reader.Read();
-                        this.m_feed.generator = reader.Value;
-                    }
-                    else if (reader.Name == Common.pubDate)
-                    {
-                        reader.Read();
-                        if (isFeed)
-                            this.m_feed.pubDate = reader.Value;
-                        else
-                            this.m_item.pubDate = reader.Value;
-                    }
-                    else if (reader.Name == Common.title)
-                    {
-                        reader.Read();
-                        if (isFeed)
-                            this.m_feed.title = reader.Value;
-                        else
-                            this.m_item.title = reader.Value;
-                    }
-                    else if (reader.Name == Common.description)
-                    {
-                        reader.Read();
-                        if (isFeed)
-                            this.m_feed.description = reader.Value;
-                        else
-                            this.m_item.description = reader.Value;
-                    }
-                    else if (reader.Name == Common.link)
-                    {
-                        reader.Read();
-                        if (isFeed)
-                            this.m_feed.link = reader.Value;
-                        else
-                            this.m_item.link = reader.Value;
-                    }
-                    else if (reader.Name == Common.copyright)
-                    {
-                        reader.Read();
-                        this.m_feed.copyright = reader.Value;
-                    }
-                    else if (reader.Name == Common.ttl)
-                    {
-                        reader.Read();
-                        this.m_feed.ttl = reader.Value;
-                    }
-                    else if (reader.Name == Common.language)
-                    {
-                        reader.Read();
-                        this.m_feed.language = reader.Value;
-                    }
-                    else if (reader.Name == Common.image)
-                    {
-                        // The image block reads its own children up to the closing image tag, so
-                        // the title, description and link inside it fill the image fields rather
-                        // than the feed or item fields. isFeed is left as it was, so channel
-                        // elements after the image still go to the feed.
-                        while (reader.Read() && !(reader.NodeType == XmlNodeType.EndElement && reader.Name == Common.image))
+                        // The rss element puts shared elements such as title and link into feed
+                        // context. An item element switches them to the current item.
+                        if (reader.Name == Common.rss)
                         {
-                            nodeType = reader.NodeType;
-                            if (nodeType != XmlNodeType.Element)
-                                continue;
+                            isFeed = true;
+                        }
+                        else if (reader.Name == Common.item)
+                        {
+                            isFeed = false;
+                        }
+                        else if (reader.Name == Common.generator)
+                        {
+                            // Read moves onto the element's child node, whose Value is the text
+                            // content. This relies on the text directly following the start tag. An
+                            // empty element such as <generator/> has no child, so the reader stays on
+                            // it and its Value is empty.
+                            if (!reader.IsEmptyElement)
+                                reader.Read();
+                            this.m_feed.generator = reader.Value;
+                        }
+                        else if (reader.Name == Common.pubDate)
+                        {
+                            if (!reader.IsEmptyElement)
+                                reader.Read();
+                            if (isFeed)
+                                this.m_feed.pubDate = reader.Value;
+                            else
+                                this.m_item.pubDate = reader.Value;
+                        }
+                        else if (reader.Name == Common.title)
+                        {
+                            if (!reader.IsEmptyElement)
+                                reader.Read();
+                            if (isFeed)
+                                this.m_feed.title = reader.Value;
+                            else
+                                this.m_item.title = reader.Value;
+                        }
+                        else if (reader.Name == Common.description)
+                        {
+                            if (!reader.IsEmptyElement)
+                                reader.Read();
+                            if (isFeed)
+                                this.m_feed.description = reader.Value;
+                            else
+                                this.m_item.description = reader.Value;
+                        }
+                        else if (reader.Name == Common.link)
+                        {
+                            if (!reader.IsEmptyElement)
+                                reader.Read();
+                            if (isFeed)
+                                this.m_feed.link = reader.Value;
+                            else
+                                this.m_item.link = reader.Value;
+                        }
+                        else if (reader.Name == Common.copyright)
+                        {
+                            if (!reader.IsEmptyElement)
+                                reader.Read();
+                            this.m_feed.copyright = reader.Value;
+                        }
+                        else if (reader.Name == Common.ttl)
+                        {
+                            if (!reader.IsEmptyElement)
+                                reader.Read();
+                            this.m_feed.ttl = reader.Value;
+                        }
+                        else if (reader.Name == Common.language)
+                        {
+                            if (!reader.IsEmptyElement)
+                                reader.Read();
+                            this.m_feed.language = reader.Value;
+                        }
+                        else if (reader.Name == Common.image && !reader.IsEmptyElement)
+                        {
+                            // The image block reads its own children up to the closing image tag, so
+                            // the title, description and link inside it fill the image fields rather
+                            // than the feed or item fields. An empty <image/> has no closing tag and is
+                            // passed over. isFeed is left as it was, so channel elements after the
+                            // image still go to the feed.
+                            while (reader.Read() && !(reader.NodeType == XmlNodeType.EndElement && reader.Name == Common.image))
+                            {
+                                nodeType = reader.NodeType;
+                                if (nodeType != XmlNodeType.Element)
+                                    continue;
 
-                            if (reader.Name == Common.title)
-                            {
-                                reader.Read();
-                                this.m_feed.imageTitle = reader.Value;
-                            }
-                            else if (reader.Name == Common.description)
-                            {
-                                reader.Read();
-                                this.m_feed.imageDescription = reader.Value;
-                            }
-                            else if (reader.Name == Common.link)
-                            {
-                                reader.Read();
-                                this.m_feed.imageLink = reader.Value;
-                            }
-                            else if (reader.Name == Common.url)
-                            {
-                                reader.Read();
-                                this.m_feed.imageUrl = reader.Value;
+                                if (reader.Name == Common.title)
+                                {
+                                    if (!reader.IsEmptyElement)
+                                        reader.Read();
+                                    this.m_feed.imageTitle = reader.Value;
+                                }
+                                else if (reader.Name == Common.description)
+                                {
+                                    if (!reader.IsEmptyElement)
+                                        reader.Read();
+                                    this.m_feed.imageDescription = reader.Value;
+                                }
+                                else if (reader.Name == Common.link)
+                                {
+                                    if (!reader.IsEmptyElement)
+                                        reader.Read();
+                                    this.m_feed.imageLink = reader.Value;
+                                }
+                                else if (reader.Name == Common.url)
+                                {
+                                    if (!reader.IsEmptyElement)
+                                        reader.Read();
+                                    this.m_feed.imageUrl = reader.Value;
+                                }
                             }
                         }
+                        else if (reader.Name == Common.author)
+                        {
+                            if (!reader.IsEmptyElement)
+                                reader.Read();
+                            this.m_item.author = reader.Value;
+                        }
+                        else if (reader.Name == Common.enclosure)
+                        {
+                            // GetAttribute returns null for any attribute the enclosure element lacks,
+                            // so those fields can end up null.
+                            this.m_item.enclosureUrl = reader.GetAttribute(Common.url);
+                            this.m_item.enclosureLength = reader.GetAttribute(Common.length);
+                            this.m_item.enclosureType = reader.GetAttribute(Common.type);
+                        }
+                        else if (reader.Name == Common.guid)
+                        {
+                            if (!reader.IsEmptyElement)
+                                reader.Read();
+                            // The guid element's text is stored in the guidIsPermaLink field.
+                            this.m_item.guidIsPermaLink = reader.Value;
+                        }
+                        else if (reader.Name == Common.category)
+                        {
+                            if (!reader.IsEmptyElement)
+                                reader.Read();
+                            this.m_item.category = reader.Value;
+                        }
                     }
-                    else if (reader.Name == Common.author)
+                    else if (nodeType == XmlNodeType.EndElement)
                     {
-                        reader.Read();
-                        this.m_item.author = reader.Value;
-                    }
-                    else if (reader.Name == Common.enclosure)
-                    {
-                        // GetAttribute returns null for any attribute the enclosure element lacks,
-                        // so those fields can end up null.
-                        this.m_item.enclosureUrl = reader.GetAttribute(Common.url);
-                        this.m_item.enclosureLength = reader.GetAttribute(Common.length);
-                        this.m_item.enclosureType = reader.GetAttribute(Common.type);
-                    }
-                    else if (reader.Name == Common.guid)
-                    {
-                        reader.Read();
-                        // The guid element's text is stored in the guidIsPermaLink field.
-                        this.m_item.guidIsPermaLink = reader.Value;
-                    }
-                    else if (reader.Name == Common.category)
-                    {
-                        reader.Read();
-                        this.m_item.category = reader.Value;
+                        // Closing rss ends feed context, so nothing after it is assigned to the feed.
+                        if (reader.Name == Common.rss)
+                        {
+                            isFeed = false;
+                        }
+                        else if (reader.Name == Common.item)
+                        {
+                            // Items are only added when their closing tag is reached, so an item
+                            // element that never closes is not added to the list.
+                            this.m_items.Add(this.m_item);
+                            // The finished item is appended before being replaced, and the next item's
+                            // order is one past the last appended one; if the last item had order 4,
+                            // the new one gets 5.
+                            this.m_item = new FeedItem(this.m_items[this.m_items.Count - 1].order + 1);
+                        }
                     }
                 }
-                else if (nodeType == XmlNodeType.EndElement)
-                {
-                    // Closing rss ends feed context, so nothing after it is assigned to the feed.
-                    if (reader.Name == Common.rss)
-                    {
-                        isFeed = false;
-                    }
-                    else if (reader.Name == Common.item)
-                    {
-                        // Items are only added when their closing tag is reached, so an item
-                        // element that never closes is not added to the list.
-                        this.m_items.Add(this.m_item);
-                        // The finished item is appended before being replaced, and the next item's
-                        // order is one past the last appended one; if the last item had order 4,
-                        // the new one gets 5.
-                        this.m_item = new FeedItem(this.m_items[this.m_items.Count - 1].order + 1);
-                    }
-                }
-            }
 
-            // Success is only reported after the reader reaches the end of the document.
-            success = true;
-            reader.Close();
+                // Success is only reported after the reader reaches the end of the document.
+                success = true;
+            }
+            finally
+            {
+                // Closed also when malformed XML throws midway, so the file is not left locked.
+                reader.Close();
+            }
             return success;
         }
 
