@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
-using System.Runtime.CompilerServices;
 using System.Xml;
 
 namespace SyvaVan
@@ -23,7 +21,6 @@ namespace SyvaVan
 
         //Functions
         #region Form Events
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void buttonCreateGuid_Click(System.Object sender, EventArgs e)
         {
             // NewGuid gives a random value formatted as 32 hex digits with hyphens, for example 36
@@ -45,7 +42,6 @@ namespace SyvaVan
         /// Reads the feed file using XmlTextReader
         /// </summary>
         /// <returns>Returns whether the feed was read completely.</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool FeedReader()
         {
             XmlTextReader reader;

@@ -1,15 +1,11 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Diagnostics;
-using System.Runtime.CompilerServices;
 
 namespace SyvaVan
 {
     static class Program
     {
         [STAThread]
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static void Main()
         {
             string logFile_ = Logger.CreateFileName();
