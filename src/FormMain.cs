@@ -23,9 +23,9 @@ namespace SyvaVan
         #region Form Events
         private void buttonCreateGuid_Click(System.Object sender, EventArgs e)
         {
-            // NewGuid gives a random value formatted as 32 hex digits with hyphens, for example 36
-            // characters long.
-            this.tbItemGUID.Text = ("" + Guid.NewGuid().ToString());
+            // NewGuid gives a random value formatted as 32 hex digits with hyphens, 36 characters
+            // long.
+            this.tbItemGUID.Text = Guid.NewGuid().ToString();
         }
 
         private void buttonOpen_Click(object sender, EventArgs e)
@@ -66,7 +66,6 @@ namespace SyvaVan
             // With no resolver, external DTDs and entities referenced by the file are not fetched.
             reader.XmlResolver = null;
 
-            isFeed = false;
             try
             {
                 while (reader.Read())

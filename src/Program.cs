@@ -8,9 +8,7 @@ namespace SyvaVan
         [STAThread]
         static void Main()
         {
-            string logFile_ = Logger.CreateFileName();
-
-            Logger.Init(logFile_);
+            Logger.Init(Logger.CreateFileName());
 
             // Logged before the try block, so a failure here is not caught.
             Logger.Message(Messages.ErrorText.GetString(10052));
