@@ -11,7 +11,7 @@ namespace SyvaVan
         public string enclosureUrl;
         public string enclosureLength;
         public string enclosureType;
-        public string guidIsPermaLink;
+        public string guid;
         public string category;
 
         public FeedItem()
@@ -39,7 +39,7 @@ namespace SyvaVan
             enclosureUrl = "";
             enclosureLength = "";
             enclosureType = "";
-            guidIsPermaLink = "";
+            guid = "";
             category = "";
         }
 
@@ -60,7 +60,7 @@ namespace SyvaVan
             fi.enclosureUrl = this.enclosureUrl;
             fi.enclosureLength = this.enclosureLength;
             fi.enclosureType = this.enclosureType;
-            fi.guidIsPermaLink = this.guidIsPermaLink;
+            fi.guid = this.guid;
             fi.category = this.category;
 
             return fi;

@@ -204,8 +204,7 @@ namespace SyvaVan
                         {
                             if (!reader.IsEmptyElement)
                                 reader.Read();
-                            // The guid element's text is stored in the guidIsPermaLink field.
-                            this.m_item.guidIsPermaLink = reader.Value;
+                            this.m_item.guid = reader.Value;
                         }
                         else if (reader.Name == Common.category)
                         {
@@ -287,7 +286,7 @@ namespace SyvaVan
                 AddRow(item + Common.author, fi.author);
                 AddRow(item + Common.pubDate, fi.pubDate);
                 AddRow(item + Common.category, fi.category);
-                AddRow(item + Common.guid, fi.guidIsPermaLink);
+                AddRow(item + Common.guid, fi.guid);
                 AddRow(item + Common.enclosure + " " + Common.url, fi.enclosureUrl);
                 AddRow(item + Common.enclosure + " " + Common.length, fi.enclosureLength);
                 AddRow(item + Common.enclosure + " " + Common.type, fi.enclosureType);
